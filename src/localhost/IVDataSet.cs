@@ -1,0 +1,4 @@
+namespace localhost {
+    public class IVDataSet : System.Data.DataSet {
+    }
+}
