@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.IO;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Windows.Forms;
@@ -13,9 +12,7 @@ namespace IssueVision
 
 		public static Bitmap LoadImageResource(string name)
 		{
-			Assembly ass = Assembly.GetExecutingAssembly();
-			Stream str = ass.GetManifestResourceStream(name);
-			return new Bitmap(str);
+			return new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream(name));
 		}
 	}
 }
